@@ -78,7 +78,7 @@ namespace Volo.Abp.Localization
     public class LocalizationResourceDictionary : Dictionary<Type, LocalizationResource>
     {
         public LocalizationResource Add<TResource>(string defaultCultureName) =>
-            this[typeof(TResource)] = new LocalizationResource(defaultCultureName);
+            this[typeof(TResource)] = new(defaultCultureName);
     }
 
     public class LocalizationResource(string defaultCultureName)
@@ -119,9 +119,7 @@ namespace Volo.Abp.Localization
                     using var json = JsonDocument.Parse(file.CreateReadStream());
                     if (json.RootElement.GetProperty("culture").GetString() == culture &&
                         json.RootElement.GetProperty("texts").TryGetProperty(name, out var text))
-                    {
                         return text.GetString();
-                    }
                 }
             }
 
@@ -134,8 +132,14 @@ namespace Volo.Abp.Localization
         public LocalizedString this[string name] =>
             factory.Find(resourceType, name) is { } text ? new(name, text) : new(name, name, resourceNotFound: true);
 
-        public LocalizedString this[string name, params object[] arguments] =>
-            new(name, string.Format(this[name].Value, arguments), this[name].ResourceNotFound);
+        public LocalizedString this[string name, params object[] arguments]
+        {
+            get
+            {
+                var text = this[name];
+                return new(name, string.Format(text.Value, arguments), text.ResourceNotFound);
+            }
+        }
 
         public IEnumerable<LocalizedString> GetAllStrings(bool includeParentCultures) => throw new NotSupportedException();
     }

@@ -32,13 +32,14 @@ public class HospitalTests
     {
         using var application = AbpApplicationFactory.Create<HospitalDomainSharedModule>();
         application.Initialize();
-        CultureInfo.CurrentUICulture = new CultureInfo("zh-Hans");
-        var localizer = application.ServiceProvider.GetRequiredService<IStringLocalizer<HospitalResource>>();
+        var services = application.ServiceProvider;
+        CultureInfo.CurrentUICulture = new("zh-Hans");
+        var localizer = services.GetRequiredService<IStringLocalizer<HospitalResource>>();
 
         var required = localizer["The {0} field is required.", "Name"];
         Assert.Equal(("The Name field is required.", false), (required.Value, required.ResourceNotFound));
         Assert.True(localizer["NoSuchKey"].ResourceNotFound);
-        var exceptions = application.ServiceProvider.GetRequiredService<IOptions<AbpExceptionLocalizationOptions>>();
+        var exceptions = services.GetRequiredService<IOptions<AbpExceptionLocalizationOptions>>();
         Assert.Equal(typeof(HospitalResource), exceptions.Value.ErrorCodeNamespaceMappings["Hospital"]);
     }
 }
